@@ -3,7 +3,7 @@ using UnityPluginForWindowsPhone;
 
 Console.WriteLine("DPI: " + WP8.DPI);
 WP8.BeginVibration(TimeSpan.FromMilliseconds(200));
-Console.WriteLine("Vibrated for 200 ms");
+Console.WriteLine("Vibration asked for 200 ms");
 Console.WriteLine("Review page shown: " + WP8.ShowReviewTask());
 Console.WriteLine("Search page shown: " + WP8.ShowSearchTask(string.Join(" ", args)));
 WP8.LoadListing(app => Console.WriteLine(app == null ? "No app listing" : "App: " + app.Name));
